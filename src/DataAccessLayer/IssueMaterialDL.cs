@@ -1,0 +1,3 @@
+namespace DataAccessLayer;
+
+public class IssueMaterialDL { }

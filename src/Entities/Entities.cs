@@ -1,0 +1,6 @@
+namespace HighriseEntityFramework;
+
+public class FilterData
+{
+    public int GUID { get; set; }
+}
