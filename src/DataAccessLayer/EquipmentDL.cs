@@ -5,7 +5,7 @@ namespace DataAccessLayer;
 
 public class EquipmentDL
 {
-    const string Page = " limit @PageSize offset (@PageIndex - 1) * @PageSize";
+    public const string Page = " limit @PageSize offset (@PageIndex - 1) * @PageSize";
 
     public List<Equipment_Group> GetAllEquipmentGroup(EquipmentGroupFilter f) => GetList<Equipment_Group>("select * from Equipment_Group where GUID = @GUID", f);
     public List<Equipment_AssetDetils> GetAllEquipmentDeails_Bygroup(EquipmentGroupFilter f) => GetList<Equipment_AssetDetils>("select * from Equipment where Group_Id = @Group_Id", f);
@@ -14,8 +14,7 @@ public class EquipmentDL
     public int DeleteEquipmentMaster(Equipment_Master m) => ExecuteNonQuery("delete from Equipment where Equip_Id = @Equip_Id", m);
     public List<ComapnyList> GetComapnyList(int GUID) => GetList<ComapnyList>("select * from Company where GUID = @GUID", new { GUID });
     public List<Asset_List> GetAsset_List(int Company_No) => GetList<Asset_List>("select * from Asset where Company_No = @Company_No", new { Company_No });
-    public string SaveEquipment_Master(Equipment_Master m) =>
-        ExecuteScalar<string>("replace into Equipment values(nullif(@Equip_Id, 0), @Equip_Name, @Group_Id, @GUID) returning Equip_Id", m);
+    public string SaveEquipment_Master(Equipment_Master m) => ExecuteScalar<string>("replace into Equipment values(nullif(@Equip_Id, 0), @Equip_Name, @Group_Id, @GUID) returning Equip_Id", m);
     public int SaveManufacturer(Manufacturer_List m) => int.Parse(new MasterServicesDL().InsertUpdateManufacture(m));
 
     public List<List<object>> GetEquipmentDetails(EquipmentAllocation f) =>

@@ -20,9 +20,9 @@ public class LicenseSubscriptionDL
         int count = IsPasswordCorrect ? 0 : u.FailedPasswordAttemptCount == 0 || CurrentTimeUtc > DateTime.Parse(u.FailedPasswordAttemptWindowStart).AddMinutes(PasswordAttemptWindow)
             ? 1 : (int)u.FailedPasswordAttemptCount + 1;
         bool stamp = IsPasswordCorrect && UpdateLastLoginActivityDate, locked = count >= MaxInvalidPasswordAttempts;
-        ExecuteNonQuery("update Users set FailedPasswordAttemptCount = @count, FailedPasswordAttemptWindowStart = iif(@count = 1, @CurrentTimeUtc, FailedPasswordAttemptWindowStart), " +
-            "IsLockedOut = @locked, LastLockoutDate = iif(@locked, @CurrentTimeUtc, LastLockoutDate), LastLoginDate = iif(@stamp, @LastLoginDate, LastLoginDate), " +
-            "LastActivityDate = iif(@stamp, @LastActivityDate, LastActivityDate)" + where,
+        ExecuteNonQuery("update Users set FailedPasswordAttemptCount = @count, FailedPasswordAttemptWindowStart = iif(@count = 1, @CurrentTimeUtc, FailedPasswordAttemptWindowStart), "
+            + "IsLockedOut = @locked, LastLockoutDate = iif(@locked, @CurrentTimeUtc, LastLockoutDate), LastLoginDate = iif(@stamp, @LastLoginDate, LastLoginDate), "
+            + "LastActivityDate = iif(@stamp, @LastActivityDate, LastActivityDate)" + where,
             new { ApplicationName, UserName, count, CurrentTimeUtc, locked, stamp, LastLoginDate, LastActivityDate });
         return 0;
     }

@@ -1,6 +1,7 @@
 global using Xunit;
 global using BusinessLogicLayer;
-global using DataAccessLayer;
+global using static Xunit.Assert;
+global using static DataAccessLayer.SqlHelper;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -10,7 +11,7 @@ static class Db
     {
         var cs = "Data Source=" + Path.GetTempFileName();
         DBConnectionBL.SetConnectionString = cs;
-        SqlHelper.ExecuteNonQuery(File.ReadAllText("Schema.sql"));
+        ExecuteNonQuery(File.ReadAllText("Schema.sql"));
         return cs;
     }
 }
