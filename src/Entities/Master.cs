@@ -33,7 +33,6 @@ public class EquipmentStoreList : StoreTypeList
 {
     public int Store_Id { get; set; }
     public string Store_Name { get; set; }
-    public int Project_Id { get; set; }
     public int State_Id { get; set; }
 }
 
