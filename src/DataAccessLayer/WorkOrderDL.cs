@@ -27,5 +27,5 @@ public class WorkOrderDL
     public int AllocateWO(AllocateWOFilter f) => ExecuteNonQuery("insert into Allocation(Allocation_Type_Id, Equip_Id, Project_Id, Contractor_Id, WO_Id, Allocation_Date, Is_Returned, GUID) "
         + "select distinct 1, Equip_Id, w.Project_Id, Contractor_Id, WO_Id, @Allocation_Date, 0, w.GUID from WorkOrder w join WorkOrderDetail using(WO_Id) join ServiceRequest using(SR_Id) "
         + "where WO_Id = @WO_Id and w.Is_Approved = 1 and Is_Cancelled = 0 and Is_Allocated = 0; "
-        + "update WorkOrder set Is_Allocated = 1 where WO_Id = @WO_Id and Is_Approved = 1 and Is_Cancelled = 0", f);
+        + "update WorkOrder set Is_Allocated = 1 where WO_Id = @WO_Id and Is_Approved = 1 and Is_Cancelled = 0 and Is_Allocated = 0", f);
 }
