@@ -11,28 +11,20 @@ namespace BusinessLogicLayer
 
         public string Decryptdata(string encryptID)
         {
-            string strResult = string.Empty;
-
             byte[] decbuff = System.Convert.FromBase64String(encryptID);
             System.Text.Decoder utf8Decode = (new System.Text.UTF8Encoding()).GetDecoder();
-            int charCount = utf8Decode.GetCharCount(decbuff, 0, decbuff.Length - 1 + 1);
-            char[] decodedChar = new char[charCount - 1 + 1];
+            int charCount = utf8Decode.GetCharCount(decbuff, 0, decbuff.Length);
+            char[] decodedChar = new char[charCount];
             charCount = utf8Decode.GetChars(decbuff, 0, decbuff.Length, decodedChar, 0);
 
-            strResult = new String(decodedChar);
-
-            return strResult;
+            return new String(decodedChar);
         }
 
         public string Encryptdata(string ID)
         {
-            string strResult = string.Empty;
+            byte[] bytesBuff = System.Text.Encoding.UTF8.GetBytes(ID);
 
-            byte[] bytesBuff = new byte[ID.Length - 1 + 1];
-            bytesBuff = System.Text.Encoding.UTF8.GetBytes(ID);
-
-            strResult = System.Convert.ToBase64String(bytesBuff);
-            return strResult;
+            return System.Convert.ToBase64String(bytesBuff);
         }
         #endregion
 
