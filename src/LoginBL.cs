@@ -6,7 +6,7 @@ namespace BusinessLogicLayer
 {
     public class LoginBL
     {
-        private LoginDL objLoginDL = new LoginDL();
+        private LoginDL objLoginDL;
 
         public LoginBL(string strConnectionString)
         {
@@ -35,7 +35,6 @@ namespace BusinessLogicLayer
         
         public DataSet GetPCUserId(string strUserName, int GUID)
         {
-            LoginDL objLoginDL = new LoginDL();
             return  objLoginDL.GetPCUserId(strUserName,GUID);
           
         }
