@@ -6,17 +6,12 @@ namespace BusinessLogicLayer
 {
     /// <summary>
     /// Business-layer facade over ServiceRequestDl; every method passes its arguments straight
-    /// through and returns the data layer's result unchanged, so validation, nulls and failures are
-    /// whatever the data layer does.
+    /// through and returns the data layer's result unchanged.
     /// </summary>
     public class ServiceRequestBl
     {
         private ServiceRequestDl _obj;
 
-        /// <summary>
-        /// Each instance creates its own data-layer object, so callers share nothing between
-        /// instances.
-        /// </summary>
         public ServiceRequestBl()
         {
             _obj = new ServiceRequestDl();
@@ -32,9 +27,6 @@ namespace BusinessLogicLayer
             return _obj.GetFrequencyList();
         }
 
-        /// <summary>
-        /// GUID and Equip_Id go to the data layer as given; no range or zero check is made here.
-        /// </summary>
         public List<ServiceReqMaster> GetServiceRequestMasterList(int GUID, int Equip_Id)
         {
             return _obj.GetServiceRequestMasterList(GUID, Equip_Id);
@@ -54,24 +46,15 @@ namespace BusinessLogicLayer
         {
             return _obj.GetServiceRequestMasterBrowseData(obj);
         }
-        /// <summary>
-        /// IsApprove is an int, not a bool; its accepted values are defined by the data layer.
-        /// </summary>
         public List<WOList> GetWOList(int ContractorId, int IsApprove)
         {
             return _obj.GetWOList(ContractorId, IsApprove);
         }
-        /// <summary>
-        /// The returned int is passed back untouched; its meaning is set by the data layer.
-        /// </summary>
         public int DeleteServiceRequest(ServiceRequestDeleteFilter objFilter)
         {
             return _obj.DeleteServiceRequest(objFilter);
         }
 
-        /// <summary>
-        /// The returned string comes straight from the data layer and is not parsed here.
-        /// </summary>
         public string SaveServiceRequest(ServiceRequestHeader objServiceRequestHeader)
         {
             return _obj.SaveServiceRequest(objServiceRequestHeader);
@@ -87,9 +70,6 @@ namespace BusinessLogicLayer
             return _obj.SaveServiceRequestMaster(obj);
         }
 
-        /// <summary>
-        /// Takes the same filter type as approval, not a dedicated delete filter.
-        /// </summary>
         public int DeleteServiceRequestMaster(ServiceRequestApproveFilter objFilter)
         {
             return _obj.DeleteServiceRequestMaster(objFilter);

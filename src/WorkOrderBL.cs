@@ -13,9 +13,6 @@ namespace BusinessLogicLayer
     {
         private WorkOrderDL _obj;
 
-        /// <summary>
-        /// A new data-layer object per instance, so no state is shared between instances.
-        /// </summary>
         public WorkOrderBL()
         {
             _obj = new WorkOrderDL();
@@ -53,9 +50,6 @@ namespace BusinessLogicLayer
         {
             return _obj.ApproveCancelWO(objFilter);
         }
-        /// <summary>
-        /// The returned int is passed back as is, with no interpretation here.
-        /// </summary>
         public int AllocateWO(AllocateWOFilter objFilter)
         {
             return _obj.AllocateWO(objFilter);
